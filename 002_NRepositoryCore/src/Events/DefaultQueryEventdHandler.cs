@@ -1,5 +1,3 @@
-using NRepository.Core.Interfaces;
-
 namespace NRepository.Core.Events
 {
     /// <summary>

@@ -1,0 +1,7 @@
+namespace NRepository.Core.Events
+{
+    public interface IRepositorySubscribe<T>
+    {
+        void Handle(T repositoryEvent);
+    }
+}
