@@ -16,11 +16,11 @@ namespace NRepository.TestKit
         /// <summary>
         /// Records before deleting, so a throwing delete still leaves the entity listed here.
         /// </summary>
-        public void Delete<T>(ICommandRepository repository, Action<T> addAction, T entity) where T : class
+        public void Delete<T>(ICommandRepository repository, Action<T> deleteAction, T entity) where T : class
         {
             // Duplicates are kept; deleting the same entity twice lists it twice.
             Entities.Add(entity);
-            addAction(entity);
+            deleteAction(entity);
         }
     }
 }

@@ -16,11 +16,11 @@ namespace NRepository.TestKit
         /// <summary>
         /// Records before modifying, so a failing modify still leaves the entity listed here.
         /// </summary>
-        public void Modify<T>(ICommandRepository repository, Action<T> addAction, T entity) where T : class
+        public void Modify<T>(ICommandRepository repository, Action<T> modifyAction, T entity) where T : class
         {
             // Order of calls is preserved and repeats are listed again.
             Entities.Add(entity);
-            addAction(entity);
+            modifyAction(entity);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace NRepository.TestKit
         /// </summary>
         public List<RepositoryQueryEvent> QueryEvents { get { return this._QueryRecorder.QueryEvents; } }
         
-        public WithEventsQueryRepository(IEnumerable<object> enities)
-            : base(enities)
+        public WithEventsQueryRepository(IEnumerable<object> entities)
+            : base(entities)
         {
             // The handler wraps this repository's own recorder, so every query event raised here
             // lands in QueryEvents for tests to inspect.
